@@ -352,6 +352,7 @@ namespace WebConfigEditor
                                 db = db.Substring(0, index + 4) + "***************";
                             }
 
+                            listViewKeyValue.SelectedItems[0].SubItems[1].Text = db;
                             listViewKeyValue.SelectedItems[0].SubItems[4].Text = dlg.bAllowSupportEditing.ToString();
                             listViewKeyValue.SelectedItems[0].SubItems[5].Text = true.ToString();
 
@@ -397,6 +398,11 @@ namespace WebConfigEditor
                     if (dlgChange.ShowDialog() == DialogResult.OK)
                     {
                         strChanges += "\r\n\r\n" + userType.ToString() + " on [" + DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss") + " UTC] commented: " + dlgChange.strDescription;
+
+                        if (!String.IsNullOrEmpty(strChangeDetails))
+                        {
+                            strChanges = strChangeDetails + "\r\n\r\n" + strChanges;
+                        }
 
                         XmlDocument newDocPrettified = new XmlDocument();
 
@@ -466,6 +472,7 @@ namespace WebConfigEditor
 
                         String strWriteContent = ConfigReader.ConfigReader.EncryptTextForConfigFile(newDocPrettified.OuterXml, "CONFIG_FILE_KEY_PLACEHOLDER");
                         File.WriteAllText(strWebConfigFileName, strWriteContent, Encoding.UTF8);
+                        strChangeDetails = strChanges;
                         
                         foreach (ListViewItem lvI in listViewKeyValue.Items)
                         {
@@ -622,6 +629,7 @@ namespace WebConfigEditor
                             p.bAllowSupportEditing = bAllowSupportEditing;
                             p.bPasswordField = bPasswordField;
                             p.bSavedEncrypted = bSaveEncrypted;
+                            p.index = nSelectedItemIndex;
  
                             lstKeyValueData.Insert(nSelectedItemIndex, p);
 
@@ -990,6 +998,7 @@ namespace WebConfigEditor
                             p.bSavedEncrypted = bSaveEncrypted;
 
                           lstKeyValueData.Insert(lstKeyValueData.Last().index+1,p);
+                            fnAddMergedRow(p);
                      
                             bModified = true;
                         }
@@ -1051,13 +1060,14 @@ namespace WebConfigEditor
                         if (MessageBox.Show("Cannot find existing value for \r\n\r\n" + strKey + "\r\n\r\nDo you want to add this key to the config file?", "Missing Field", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             KeyValueData p = new KeyValueData();
-                            p.strSection = strSelectedSection;
+                            p.strSection = "database";
                             p.strKey = strKey;
                             p.strValue = strDecrptedvalue;
                             p.bAllowSupportEditing = true;
                             p.bPasswordField = false;
                             p.bSavedEncrypted = bSaveEncrypted;
                             lstKeyValueData.Insert(lstKeyValueData.Last().index + 1, p);
+                            fnAddMergedRow(p);
 
                             bModified = true;
                         }
@@ -1068,6 +1078,19 @@ namespace WebConfigEditor
             {
                 ErrorMessage("The application has generated an exception. Please report the following to the development team:\r\n\r\n" + ex.Message);
             }
+        }
+
+        private void fnAddMergedRow(KeyValueData p)
+        {
+            ListViewItem lvItem = listViewKeyValue.Items.Add(p.strKey);
+            lvItem.SubItems.Add(p.strValue);
+            lvItem.SubItems.Add("Merged");
+            lvItem.SubItems.Add(p.strSection);
+            lvItem.SubItems.Add(p.bAllowSupportEditing.ToString());
+            lvItem.SubItems.Add(p.bSavedEncrypted.ToString());
+            lvItem.BackColor = Color.FromArgb(77, Color.Black);
+            lvItem.ForeColor = Color.White;
+            p.index = lvItem.Index;
         }
 
         private void listViewKeyValue_ItemMouseHover(object sender, ListViewItemMouseHoverEventArgs e)
@@ -1185,6 +1208,11 @@ namespace WebConfigEditor
             if(listViewKeyValue ==null || listViewKeyValue.Items == null || listViewKeyValue.Items.Count <= 0)
             {
                 MessageBox.Show("File not open");
+            }
+            else
+            {
+                strChangeDetails = "";
+                bModified = true;
             }
         }
 

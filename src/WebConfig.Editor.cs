@@ -14,4 +14,10 @@ namespace WebConfigEditor
 		/// </summary>
 		NONE=2
 	}
+
+	public enum USERTYPE
+	{
+		ADMIN,
+		USER
+	}
 }
