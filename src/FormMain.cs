@@ -43,6 +43,7 @@ namespace WebConfigEditor
             {
                 if (MessageBox.Show("You have made modifications to the values. Do you want to close without saving?", "Warning you can loose your changes", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
+                    bModified = false;
                     Close();
                 }
             }
@@ -65,6 +66,7 @@ namespace WebConfigEditor
                     if (dlgResult == DialogResult.Yes)
                     {
                         fnCloseFile(true);
+                        bProceeed = !bModified;
                     }
                     else if (dlgResult == DialogResult.No)
                     {
@@ -112,6 +114,11 @@ namespace WebConfigEditor
                 if (bSave)
                 {
                     fnSaveFile();
+
+                    if (bModified)
+                    {
+                        return;
+                    }
                 }                
 
                 bModified = false;
@@ -155,6 +162,7 @@ namespace WebConfigEditor
             try
             {
                 strChangeDetails = "";
+                strAppsCofigured = "";
 
                 if (File.Exists(strWebConfigFileName))
                 {

@@ -370,6 +370,14 @@ namespace WebConfigEditor.Tests
             Assert.Contains("ADMIN on [", ChangeDetails());
             Assert.Contains("UTC] commented: notify ops", ChangeDetails());
             Assert.DoesNotContain("Web Config Editor", lstShown);
+
+            File.WriteAllText(strFile, ConfigReader.ConfigReader.EncryptTextForConfigFile("<configurations><common><A>1</A></common></configurations>", "CONFIG_FILE_KEY_PLACEHOLDER"));
+            Open(strFile);
+            Then(dlg => { Get<TextBox>(dlg, "textBoxValue").Text = "2"; OK(dlg); });
+            DoubleClick(0);
+            System.Threading.Thread.Sleep(1100);
+            Save("file without apps");
+            Assert.Equal("", Saved().SelectSingleNode("/configurations/appsconfigured").InnerText);
         }
 
         [Fact]
@@ -382,15 +390,17 @@ namespace WebConfigEditor.Tests
 
             Then(Reply(DialogResult.Cancel));
             Menu("&Open GXK Config File");
+            Then(Reply(DialogResult.Yes));
+            Then(Reply(DialogResult.Cancel));
+            Menu("&Open GXK Config File");
             Then(Reply(DialogResult.No));
             Menu("&Quit");
             Assert.Equal("Modified", Row(0)[2]);
             Assert.True(form.Visible);
 
             Then(Reply(DialogResult.Yes));
-            Then(Reply(DialogResult.Yes));
             Menu("&Quit");
-            Assert.Equal(new[] { "Save before closing?", "Warning you can loose your changes", "Warning you can loose your changes", "Warning you can loose your changes" }, lstShown.Skip(3));
+            Assert.Equal(new[] { "Save before closing?", "Save before closing?", "Change Description", "Warning you can loose your changes", "Warning you can loose your changes" }, lstShown.Skip(3));
             Assert.False(form.Visible);
         }
 
