@@ -1115,8 +1115,8 @@ namespace WebConfigEditor
                     cursorPos = this.PointToClient(cursorPos);
 
                     textBoxOldValue.Text = "Old Value:\r\n" + p.strOldValue + "\r\n\r\nNew Value:\r\n" + p.strValue + "\r\n\r\n";
-                    textBoxOldValue.Left = cursorPos.X + Convert.ToInt32(Cursor.Size.Width / 2) + 1;
-                    textBoxOldValue.Top = cursorPos.Y + Convert.ToInt32(Cursor.Size.Height / 2) + 1;
+                    textBoxOldValue.Left = cursorPos.X + Cursor.Size.Width / 2 + 1;
+                    textBoxOldValue.Top = cursorPos.Y + Cursor.Size.Height / 2 + 1;
 
                     Size size = TextRenderer.MeasureText(textBoxOldValue.Text, textBoxOldValue.Font);
                     textBoxOldValue.Width = size.Width;
