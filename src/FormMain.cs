@@ -19,7 +19,7 @@ namespace WebConfigEditor
         String strWebConfigFileName { get; set; }
         String strChangeDetails { get; set; }
         USERTYPE userType { get; set; }
-        String strAppsCofigured { get; set; }
+        String strAppsConfigured { get; set; }
 
         public FormMain()
         {
@@ -57,7 +57,7 @@ namespace WebConfigEditor
         {
             try
             {
-                Boolean bProceeed = true;
+                Boolean bProceed = true;
 
                 if (bModified)
                 {
@@ -66,7 +66,7 @@ namespace WebConfigEditor
                     if (dlgResult == DialogResult.Yes)
                     {
                         fnCloseFile(true);
-                        bProceeed = !bModified;
+                        bProceed = !bModified;
                     }
                     else if (dlgResult == DialogResult.No)
                     {
@@ -74,11 +74,11 @@ namespace WebConfigEditor
                     }
                     else if (dlgResult == DialogResult.Cancel)
                     {
-                        bProceeed = false;
+                        bProceed = false;
                     }
                 }
 
-                if (bProceeed)
+                if (bProceed)
                 {
                     fnCloseFile(false);
                     OpenFileDialog dlg = new OpenFileDialog
@@ -162,7 +162,7 @@ namespace WebConfigEditor
             try
             {
                 strChangeDetails = "";
-                strAppsCofigured = "";
+                strAppsConfigured = "";
 
                 if (File.Exists(strWebConfigFileName))
                 {
@@ -242,7 +242,7 @@ namespace WebConfigEditor
                             else if (strNodeName.Equals("appsconfigured", StringComparison.OrdinalIgnoreCase))
                             {
                                 //get all preserved custom data not visible in the form
-                                strAppsCofigured = node.InnerText;
+                                strAppsConfigured = node.InnerText;
                             }
                         }
                     }
@@ -417,13 +417,13 @@ namespace WebConfigEditor
                         XmlElement root = newDocPrettified.CreateElement("configurations");
                         newDocPrettified.AppendChild(root);
                         
-                        foreach (KeyValueData lst in lstKeyValueData)
+                        foreach (KeyValueData keyValueData in lstKeyValueData)
                         {
-                            String strSectionName = lst.strSection;
-                            String strAttribName = lst.strKey;
-                            String strValue = lst.strValue;
-                            Boolean bAllowSupportEdit = lst.bAllowSupportEditing;
-                            Boolean bPasswordField = lst.bPasswordField;
+                            String strSectionName = keyValueData.strSection;
+                            String strAttribName = keyValueData.strKey;
+                            String strValue = keyValueData.strValue;
+                            Boolean bAllowSupportEdit = keyValueData.bAllowSupportEditing;
+                            Boolean bPasswordField = keyValueData.bPasswordField;
 
                             if (newDocPrettified.SelectSingleNode("/configurations/" + strSectionName)==null)
                             {
@@ -437,7 +437,7 @@ namespace WebConfigEditor
                         
                             if (!String.IsNullOrEmpty(strValue))
                             {
-                                if(lst.bSavedEncrypted)
+                                if(keyValueData.bSavedEncrypted)
                                 {
                                     attributeName.InnerText = ConfigReader.ConfigReader.EncryptText(strValue, "VALUE_KEY_PLACEHOLDER");
                                 }
@@ -451,13 +451,13 @@ namespace WebConfigEditor
                                 attributeName.InnerText = "";
                             }
 
-                            XmlAttribute attrAllowSupportedEditing = newDocPrettified.CreateAttribute("allowsupportediting");
-                            attrAllowSupportedEditing.Value = bAllowSupportEdit.ToString();
+                            XmlAttribute attrAllowSupportEditing = newDocPrettified.CreateAttribute("allowsupportediting");
+                            attrAllowSupportEditing.Value = bAllowSupportEdit.ToString();
 
                             XmlAttribute attrPasswordField = newDocPrettified.CreateAttribute("passwordfield");
                             attrPasswordField.Value = bPasswordField.ToString();
 
-                            attributeName.Attributes.Append(attrAllowSupportedEditing);
+                            attributeName.Attributes.Append(attrAllowSupportEditing);
                             attributeName.Attributes.Append(attrPasswordField);
 
                             nodeToSave.AppendChild(attributeName);
@@ -472,7 +472,7 @@ namespace WebConfigEditor
 
                         //save Apps configured
                         XmlElement appsConfigured = newDocPrettified.CreateElement("appsconfigured");
-                        appsConfigured.InnerText = strAppsCofigured;                        
+                        appsConfigured.InnerText = strAppsConfigured;                        
 
                         root.AppendChild(appsConfigured);
 
@@ -585,7 +585,7 @@ namespace WebConfigEditor
                     if (dlg.ShowDialog() == DialogResult.OK)
                     {
                         String strSection = dlg.strSection;
-                        String strAttribueName = dlg.strAttribute;
+                        String strAttributeName = dlg.strAttribute;
                         String strValue = dlg.strValue;
                         Boolean bAllowSupportEditing = dlg.bAllowSupportEditing;
                         Boolean bPasswordField = dlg.bPasswordField;
@@ -597,7 +597,7 @@ namespace WebConfigEditor
                         {
                             ListViewItem lstViewItem = listViewKeyValue.Items[nIndex];
 
-                            if(lstViewItem.SubItems[3].Text.Equals(strSection,StringComparison.OrdinalIgnoreCase) && lstViewItem.SubItems[0].Text.Equals(strAttribueName,StringComparison.OrdinalIgnoreCase))
+                            if(lstViewItem.SubItems[3].Text.Equals(strSection,StringComparison.OrdinalIgnoreCase) && lstViewItem.SubItems[0].Text.Equals(strAttributeName,StringComparison.OrdinalIgnoreCase))
                             {
                                 if(nIndex!= nSelectedItemIndex)
                                 { 
@@ -609,7 +609,7 @@ namespace WebConfigEditor
 
                         if (!bAttributeExists)
                         {
-                            ListViewItem itemInserted = listViewKeyValue.Items.Insert(nSelectedItemIndex, strAttribueName);
+                            ListViewItem itemInserted = listViewKeyValue.Items.Insert(nSelectedItemIndex, strAttributeName);
                             itemInserted.UseItemStyleForSubItems = false;
                             itemInserted.SubItems.Add(strValue);
                             itemInserted.SubItems.Add("Inserted");
@@ -632,7 +632,7 @@ namespace WebConfigEditor
 
                             KeyValueData p = new KeyValueData();
                             p.strSection = strSection;
-                            p.strKey = strAttribueName;
+                            p.strKey = strAttributeName;
                             p.strValue = strValue;
                             p.bAllowSupportEditing = bAllowSupportEditing;
                             p.bPasswordField = bPasswordField;
@@ -645,7 +645,7 @@ namespace WebConfigEditor
                         }
                         else
                         {
-                            MessageBox.Show("The attribute "+strAttribueName+" already exists");
+                            MessageBox.Show("The attribute "+strAttributeName+" already exists");
                         }
                     }
                 }
@@ -690,9 +690,9 @@ namespace WebConfigEditor
                     String strAttribName = dlg.strAttribute;
                     Boolean bAttributeExists = false;
                     
-                    foreach(ListViewItem lvIitem in listViewKeyValue.Items)
+                    foreach(ListViewItem lvItem in listViewKeyValue.Items)
                     {
-                        if (lvIitem.SubItems[0].Text.Equals(strAttribName, StringComparison.OrdinalIgnoreCase))
+                        if (lvItem.SubItems[0].Text.Equals(strAttribName, StringComparison.OrdinalIgnoreCase))
                         {
                             bAttributeExists = true;
                             break;
@@ -921,34 +921,34 @@ namespace WebConfigEditor
                     //now search if this key exists in current key
 
                     Boolean bKeyFound = false;
-                    String strDecrptedvalue = "";
+                    String strDecryptedValue = "";
                     Boolean bSaveEncrypted = true;
                     
                     if(!String.IsNullOrEmpty(strValue))
                     {
                         //decrypt is value encrypted
-                        strDecrptedvalue = ConfigReader.ConfigReader.DecryptText(strValue,"");
+                        strDecryptedValue = ConfigReader.ConfigReader.DecryptText(strValue,"");
 
-                        if(String.IsNullOrEmpty(strDecrptedvalue))
+                        if(String.IsNullOrEmpty(strDecryptedValue))
                         {
-                            strDecrptedvalue = strValue;
+                            strDecryptedValue = strValue;
                             bSaveEncrypted = false;
                         }
                     }
 
                     else
                     {
-                        strDecrptedvalue = "";
+                        strDecryptedValue = "";
                     }
 
                     for (int index = 0; index < lstKeyValueData.Count;index++)
                     {
                         if (lstKeyValueData[index].strKey.Equals(strKey, StringComparison.OrdinalIgnoreCase) && lstKeyValueData[index].strSection.Equals(strSelectedSection,StringComparison.OrdinalIgnoreCase))
                         {
-                            if(!lstKeyValueData[index].strValue.Equals(strDecrptedvalue))
+                            if(!lstKeyValueData[index].strValue.Equals(strDecryptedValue))
                             {
                                 lstKeyValueData[index].strOldValue = lstKeyValueData[index].strValue;
-                                lstKeyValueData[index].strValue = strDecrptedvalue;
+                                lstKeyValueData[index].strValue = strDecryptedValue;
                                 lstKeyValueData[index].bSavedEncrypted = bSaveEncrypted;
                                 bModified = true;
 
@@ -972,10 +972,10 @@ namespace WebConfigEditor
                         {
                             if (lstKeyValueData[index].strKey.Equals(strKey, StringComparison.OrdinalIgnoreCase) && lstKeyValueData[index].strSection.Equals("common", StringComparison.OrdinalIgnoreCase))
                             {
-                                if (!lstKeyValueData[index].strValue.Equals(strDecrptedvalue))
+                                if (!lstKeyValueData[index].strValue.Equals(strDecryptedValue))
                                 {
                                     lstKeyValueData[index].strOldValue = lstKeyValueData[index].strValue;
-                                    lstKeyValueData[index].strValue = strDecrptedvalue;
+                                    lstKeyValueData[index].strValue = strDecryptedValue;
                                     lstKeyValueData[index].bSavedEncrypted = bSaveEncrypted;
                                     bModified = true;
 
@@ -1000,7 +1000,7 @@ namespace WebConfigEditor
                             KeyValueData p = new KeyValueData();
                             p.strSection = strSelectedSection;
                             p.strKey = strKey;
-                            p.strValue = strDecrptedvalue;
+                            p.strValue = strDecryptedValue;
                             p.bAllowSupportEditing = true;
                             p.bPasswordField = false;
                             p.bSavedEncrypted = bSaveEncrypted;
@@ -1022,37 +1022,37 @@ namespace WebConfigEditor
                     //now search if this key exists in current key
 
                     Boolean bKeyFound = false;
-                    String strDecrptedvalue = "";
+                    String strDecryptedValue = "";
                     Boolean bSaveEncrypted = true;
 
                     if (!String.IsNullOrEmpty(strValue))
                     {
-                        strDecrptedvalue = ConfigReader.ConfigReader.DecryptText(strValue,"");
+                        strDecryptedValue = ConfigReader.ConfigReader.DecryptText(strValue,"");
                                        
-                        if (String.IsNullOrEmpty(strDecrptedvalue))
+                        if (String.IsNullOrEmpty(strDecryptedValue))
                         {
-                            strDecrptedvalue = strValue;
+                            strDecryptedValue = strValue;
                             bSaveEncrypted = false;
                         }
                     }
 
                     else
                     {
-                        strDecrptedvalue = "";
+                        strDecryptedValue = "";
                     }
 
                     for (int index = 0; index < lstKeyValueData.Count; index++)
                     {
                         if (lstKeyValueData[index].strKey.Equals(strKey, StringComparison.OrdinalIgnoreCase) && lstKeyValueData[index].strSection.Equals("database", StringComparison.OrdinalIgnoreCase))
                         {
-                            if (!lstKeyValueData[index].strValue.Equals(strDecrptedvalue))
+                            if (!lstKeyValueData[index].strValue.Equals(strDecryptedValue))
                             {
                                 lstKeyValueData[index].strOldValue = lstKeyValueData[index].strValue;
-                                lstKeyValueData[index].strValue = strDecrptedvalue;
+                                lstKeyValueData[index].strValue = strDecryptedValue;
                                 lstKeyValueData[index].bSavedEncrypted = bSaveEncrypted;
                                 bModified = true;
 
-                                listViewKeyValue.Items[lstKeyValueData[index].index].SubItems[1].Text = strDecrptedvalue;
+                                listViewKeyValue.Items[lstKeyValueData[index].index].SubItems[1].Text = strDecryptedValue;
                                 listViewKeyValue.Items[lstKeyValueData[index].index].SubItems[2].Text = "Merged";
                                 listViewKeyValue.Items[lstKeyValueData[index].index].BackColor = Color.FromArgb(77, Color.Black);
                                 listViewKeyValue.Items[lstKeyValueData[index].index].ForeColor = Color.White;
@@ -1070,7 +1070,7 @@ namespace WebConfigEditor
                             KeyValueData p = new KeyValueData();
                             p.strSection = "database";
                             p.strKey = strKey;
-                            p.strValue = strDecrptedvalue;
+                            p.strValue = strDecryptedValue;
                             p.bAllowSupportEditing = true;
                             p.bPasswordField = false;
                             p.bSavedEncrypted = bSaveEncrypted;
